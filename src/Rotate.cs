@@ -1,0 +1,21 @@
+using UnityEngine;
+using Boo.Lang;
+
+[System.Serializable]
+public class Rotate : MonoBehaviour
+{
+	public Rotate()
+	{
+	}
+
+	public virtual void Start()
+	{
+	}
+
+	public virtual void Update()
+	{
+		transform.Rotate(Vector3.down * Time.deltaTime * (float)20);
+		transform.Translate(new Vector3(0.1f, (float)0 ,(float)0));
+	}
+
+}

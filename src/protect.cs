@@ -1,0 +1,21 @@
+using UnityEngine;
+using Boo.Lang;
+
+[System.Serializable]
+public class protect : MonoBehaviour
+{
+	public protect()
+	{
+	}
+
+	public virtual void Start()
+	{
+		Screen.showCursor = false;
+		Object.DontDestroyOnLoad(((UnityEngine.Component)(transform)).gameObject);
+	}
+
+	public virtual void Update()
+	{
+	}
+
+}
