@@ -35,7 +35,7 @@ public class sphere_path : MonoBehaviour
 			ua = cameraObj[i];
 			((UnityEngine.Camera)ua.GetComponent(typeof(UnityEngine.Camera))).enabled = false;
 		}
-		oneToUse = Boo.Lang.Runtime.RuntimeServices.op_Addition("camera", currentCam);
+		oneToUse = "camera" + currentCam;
 		((UnityEngine.Camera)GameObject.Find(oneToUse).GetComponent(typeof(UnityEngine.Camera))).enabled = true;
 	}
 

@@ -5,14 +5,3 @@ namespace Boo.Lang
 	{
 	}
 }
-
-namespace Boo.Lang.Runtime
-{
-	public static class RuntimeServices
-	{
-		public static string op_Addition(string lhs, object rhs)
-		{
-			return lhs + rhs;
-		}
-	}
-}
