@@ -14,8 +14,8 @@ public class Rotate : MonoBehaviour
 
 	public virtual void Update()
 	{
-		transform.Rotate(Vector3.down * Time.deltaTime * (float)20);
-		transform.Translate(new Vector3(0.1f, (float)0 ,(float)0));
+		transform.Rotate(Vector3.down * Time.deltaTime * 20);
+		transform.Translate(new Vector3(0.1f, 0, 0));
 	}
 
 }

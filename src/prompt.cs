@@ -10,13 +10,12 @@ public class prompt : MonoBehaviour
 
 	public virtual void Start()
 	{
-		this.InvokeRepeating("Updatesec", (float)0, 1.0f);
+		this.InvokeRepeating("Updatesec", 0, 1.0f);
 	}
 
 	public virtual void Updatesec()
 	{
-		bool isTrue = (bool)true;
-		if (this.renderer.enabled == isTrue)
+		if (this.renderer.enabled)
 		{
 			this.renderer.enabled = false;
 		}

@@ -11,7 +11,7 @@ public class protect : MonoBehaviour
 	public virtual void Start()
 	{
 		Screen.showCursor = false;
-		Object.DontDestroyOnLoad(((UnityEngine.Component)(transform)).gameObject);
+		Object.DontDestroyOnLoad(gameObject);
 	}
 
 	public virtual void Update()

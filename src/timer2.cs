@@ -12,10 +12,10 @@ public class timer2 : MonoBehaviour
 	{
 		GameObject.Find("black_screen").guiTexture.enabled = false;
 		GameObject.Find("Didyou").guiText.enabled = false;
-		yield return new WaitForSeconds((float)20);
+		yield return new WaitForSeconds(20);
 		GameObject.Find("black_screen").guiTexture.enabled = true;
 		GameObject.Find("Didyou").guiText.enabled = true;
-		yield return new WaitForSeconds((float)6);
+		yield return new WaitForSeconds(6);
 		Application.LoadLevel(3);
 	}
 
