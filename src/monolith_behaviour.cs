@@ -12,8 +12,7 @@ public class monolith_behaviour : MonoBehaviour
 
 	public virtual void Start()
 	{
-		string checkerVar = "OS_crash";
-		GameObject.Find(checkerVar).guiTexture.enabled = false;
+		GameObject.Find("OS_crash").guiTexture.enabled = false;
 		GameObject.Find("black_screen").guiTexture.enabled = false;
 		GameObject.Find("Didyou").guiText.enabled = false;
 	}
@@ -31,41 +30,32 @@ public class monolith_behaviour : MonoBehaviour
 		for (int limit = ((cameraObj != null) ? cameraObj.Length : 0); i < limit; i++)
 		{
 			ua = cameraObj[i];
-			((UnityEngine.Camera)ua.GetComponent(typeof(UnityEngine.Camera))).enabled = false;
+			((Camera)ua.GetComponent(typeof(Camera))).enabled = false;
 		}
 		oneToUse = "camera" + currentCam;
-		((UnityEngine.Camera)GameObject.Find(oneToUse).GetComponent(typeof(UnityEngine.Camera))).enabled = true;
+		((Camera)GameObject.Find(oneToUse).GetComponent(typeof(Camera))).enabled = true;
 	}
 
 	public virtual IEnumerator OnTriggerEnter(Collider other)
 	{
 		yield return new WaitForSeconds(0.5f);
 		camSwap(2);
-		Ani _tweenManager = Ani.Mate;
-		Transform _transform = GameObject.Find("Sphere_second").transform;
-		float _time = (float)10;
-		Hash _options = new Hash();
-		((System.Collections.Hashtable)_options).Add("position", new Vector3((float)700, (float)1 ,(float)703));
-		_tweenManager.To(_transform, _time, _options);
-		yield return new WaitForSeconds((float)11);
-		string oneToUse = "OS_crash";
-		GameObject.Find(oneToUse).guiTexture.enabled = true;
-		string oneToUse_0 = "Cube";
-		GameObject.Find(oneToUse_0).audio.enabled = false;
-		yield return new WaitForSeconds((float)2);
-		string oneToUse_1 = "OS_crash";
-		GameObject.Find(oneToUse_1).guiTexture.enabled = false;
-		string oneToUse_2 = "black_screen";
-		GameObject.Find(oneToUse_2).guiTexture.enabled = true;
-		GameObject.Find(oneToUse_2).audio.Play();
-		yield return new WaitForSeconds((float)4);
-		string oneToUse_3 = "Music";
-		GameObject.Find(oneToUse_3).audio.Play();
-		string oneToUse_4 = "Didyou";
-		GameObject.Find(oneToUse_4).guiText.enabled = true;
-		yield return new WaitForSeconds((float)4);
-		GameObject.Find(oneToUse_4).guiText.text = "Moua moua moua :-)";
-		yield return new WaitForSeconds((float)4);
+		Hash options = new Hash();
+		options.Add("position", new Vector3(700, 1, 703));
+		Ani.Mate.To(GameObject.Find("Sphere_second").transform, 10, options);
+		yield return new WaitForSeconds(11);
+		GameObject.Find("OS_crash").guiTexture.enabled = true;
+		GameObject.Find("Cube").audio.enabled = false;
+		yield return new WaitForSeconds(2);
+		GameObject.Find("OS_crash").guiTexture.enabled = false;
+		GameObject.Find("black_screen").guiTexture.enabled = true;
+		GameObject.Find("black_screen").audio.Play();
+		yield return new WaitForSeconds(4);
+		GameObject.Find("Music").audio.Play();
+		GameObject.Find("Didyou").guiText.enabled = true;
+		yield return new WaitForSeconds(4);
+		GameObject.Find("Didyou").guiText.text = "Moua moua moua :-)";
+		yield return new WaitForSeconds(4);
 		Application.LoadLevel(1);
 	}
 

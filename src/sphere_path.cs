@@ -12,12 +12,9 @@ public class sphere_path : MonoBehaviour
 	public virtual void Start()
 	{
 		camSwap(1);
-		Ani _tweenManager = Ani.Mate;
-		Transform _transform = transform;
-		float _time = (float)14;
-		Hash _options = new Hash();
-		((System.Collections.Hashtable)_options).Add("position", new Vector3((float)700, 3.8f ,(float)705));
-		_tweenManager.To(_transform, _time, _options);
+		Hash options = new Hash();
+		options.Add("position", new Vector3(700, 3.8f, 705));
+		Ani.Mate.To(transform, 14, options);
 	}
 
 	public virtual void Update()
@@ -33,10 +30,10 @@ public class sphere_path : MonoBehaviour
 		for (int limit = ((cameraObj != null) ? cameraObj.Length : 0); i < limit; i++)
 		{
 			ua = cameraObj[i];
-			((UnityEngine.Camera)ua.GetComponent(typeof(UnityEngine.Camera))).enabled = false;
+			((Camera)ua.GetComponent(typeof(Camera))).enabled = false;
 		}
 		oneToUse = "camera" + currentCam;
-		((UnityEngine.Camera)GameObject.Find(oneToUse).GetComponent(typeof(UnityEngine.Camera))).enabled = true;
+		((Camera)GameObject.Find(oneToUse).GetComponent(typeof(Camera))).enabled = true;
 	}
 
 }
