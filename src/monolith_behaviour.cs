@@ -24,13 +24,13 @@ public class monolith_behaviour : MonoBehaviour
 	public virtual void camSwap(int currentCam)
 	{
 		GameObject[] cameraObj = GameObject.FindGameObjectsWithTag("cam");
-		GameObject ua;
+		GameObject cam;
 		string oneToUse;
 		int i = 0;
 		for (int limit = ((cameraObj != null) ? cameraObj.Length : 0); i < limit; i++)
 		{
-			ua = cameraObj[i];
-			((Camera)ua.GetComponent(typeof(Camera))).enabled = false;
+			cam = cameraObj[i];
+			((Camera)cam.GetComponent(typeof(Camera))).enabled = false;
 		}
 		oneToUse = "camera" + currentCam;
 		((Camera)GameObject.Find(oneToUse).GetComponent(typeof(Camera))).enabled = true;
