@@ -1,4 +1,4 @@
-// The start: plays Unity's part for the scripts in src/. It builds the scene that they look up, attaches each
+// The example plays Unity's part for the scripts in src/. It builds the scene that they look up, attaches each
 // script named on the command line to an object of its own, runs the frames for the seconds given last, and
 // prints at each whole second the objects whose state changed.
 //   dotnet run --project example -- sphere_path monolith_behaviour 40

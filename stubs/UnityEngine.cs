@@ -251,7 +251,7 @@ namespace UnityEngine
 		}
 	}
 
-	// What Unity does between the scripts' calls. Not a Unity class: the start and the tests drive it.
+	// What Unity does between the scripts' calls. Not a Unity class: the example and the tests drive it.
 	public static class Engine
 	{
 		public static List<GameObject> objects = new List<GameObject>();

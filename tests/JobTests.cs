@@ -4,7 +4,7 @@ using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-// One test for each script's job, each in the start's scene, with the rules the job rests on.
+// One test for each script's job, each in the example's scene, with the rules the job rests on.
 public class JobTests
 {
 	private static void near(float x, float y, float z, Vector3 actual)
